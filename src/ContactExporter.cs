@@ -51,6 +51,7 @@ namespace SmartDeviceProject3
                 tw.WriteLine("No_data!");
             }
             tw.Close();
+            Session.Dispose();
             System.Windows.Forms.Application.Exit();
         }
     }

@@ -34,6 +34,10 @@ namespace Microsoft.WindowsMobile.PocketOutlook
                 }
             }
         }
+
+        public void Dispose()
+        {
+        }
     }
 }
 
