@@ -11,8 +11,7 @@ namespace SmartDeviceProject3
         static void Main()
         {
             OutlookSession Session = new OutlookSession();
-            ContactCollection Contacts = null;
-            Contacts = Session.Contacts.Items;
+            ContactCollection Contacts = Session.Contacts.Items;
 
             string DirectoryStr;
             {
@@ -28,10 +27,9 @@ namespace SmartDeviceProject3
                 DirectoryStr += "\\";
             }
 
-            TextWriter tw = null;
             // The file is created or overwritten before the dialog opens, so even a cancelled pick
             // leaves a fresh file.
-            tw = new StreamWriter(DirectoryStr + "OutlooK_Contact.dat");
+            TextWriter tw = new StreamWriter(DirectoryStr + "OutlooK_Contact.dat");
             Microsoft.WindowsMobile.Forms.ChooseContactDialog 
             Dialog2 = new Microsoft.WindowsMobile.Forms.ChooseContactDialog();
             Dialog2.HideNew = true;
